@@ -1,6 +1,9 @@
 // Stand-in for the Android members that the app calls (Mono.Android): there is no Android here.
 using System;
+using System.IO;
+using Android.Content;
 using Android.OS;
+using static System.Environment;
 
 namespace Android.App
 {
@@ -10,11 +13,9 @@ namespace Android.App
         public bool MainLauncher { get; set; }
     }
 
-    public class Activity
+    public class Activity : Context
     {
-        protected virtual void OnCreate(Bundle savedInstanceState)
-        {
-        }
+        protected virtual void OnCreate(Bundle savedInstanceState) { }
 
         public void PerformCreate(Bundle savedInstanceState)
         {
@@ -23,10 +24,33 @@ namespace Android.App
     }
 }
 
+namespace Android.Content
+{
+    public class Context { }
+}
+
+namespace Android.Media
+{
+    public static class MediaScannerConnection
+    {
+        public static void ScanFile(Context context, string[] paths, string[] mimeTypes, object callback) =>
+            Console.WriteLine("Media scanner: " + string.Join(", ", paths));
+    }
+}
+
 namespace Android.OS
 {
-    public class Bundle
+    public class Bundle { }
+
+    public static class Environment
     {
+        public static string DirectoryPictures => "Pictures";
+
+        public static Java.IO.File GetExternalStoragePublicDirectory(string type)
+        {
+            var home = GetFolderPath(SpecialFolder.UserProfile);
+            return new Java.IO.File(Directory.CreateDirectory(Path.Combine(home, type)).FullName);
+        }
     }
 }
 
@@ -34,8 +58,11 @@ namespace Android.Runtime
 {
     public static class ResourceIdManager
     {
-        public static void UpdateIdValues()
-        {
-        }
+        public static void UpdateIdValues() { }
     }
+}
+
+namespace Java.IO
+{
+    public record File(string AbsolutePath);
 }

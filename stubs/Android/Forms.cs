@@ -1,9 +1,6 @@
 // Stand-in for Xamarin.Forms' Android platform: it starts Forms and shows pages, but nothing is drawn.
 using System;
-using System.IO;
 using System.Reflection;
-using System.Threading;
-using System.Threading.Tasks;
 using Android.App;
 using Android.OS;
 using Xamarin.Forms.Internals;
@@ -17,22 +14,28 @@ namespace Xamarin.Forms
             var platform = new AndroidPlatformServices();
             Device.PlatformServices = platform;
             DependencyService.RegisterSingleton<ISystemResourcesProvider>(platform);
+            MessagingCenter.Unsubscribe<Page, AlertArguments>(typeof(Forms), Page.AlertSignalName);
+            MessagingCenter.Subscribe<Page, AlertArguments>(typeof(Forms), Page.AlertSignalName, (page, alert) =>
+            {
+                Console.WriteLine(alert.Title + ": " + alert.Message);
+                alert.SetResult(true);
+            });
         }
 
         class AndroidPlatformServices : IPlatformServices, ISystemResourcesProvider
         {
-            public bool IsInvokeRequired => throw new NotSupportedException();
+            public bool IsInvokeRequired => false;
             public OSAppTheme RequestedTheme => OSAppTheme.Light;
             public string RuntimePlatform => Device.Android;
             public void BeginInvokeOnMainThread(Action action) => action();
             public Assembly[] GetAssemblies() => AppDomain.CurrentDomain.GetAssemblies();
             public double GetNamedSize(NamedSize size, Type targetElementType, bool useOldSizes) => 14;
-            public Color GetNamedColor(string name) => throw new NotSupportedException();
+            public Color GetNamedColor(string name) => Color.Default;
             public IResourceDictionary GetSystemResources() => new ResourceDictionary();
             public Ticker CreateTicker() => throw new NotSupportedException();
             public string GetHash(string input) => throw new NotSupportedException();
             public string GetMD5Hash(string input) => throw new NotSupportedException();
-            public Task<Stream> GetStreamAsync(Uri uri, CancellationToken cancellationToken) => throw new NotSupportedException();
+            public System.Threading.Tasks.Task<System.IO.Stream> GetStreamAsync(Uri uri, System.Threading.CancellationToken cancellationToken) => throw new NotSupportedException();
             public IIsolatedStorageFile GetUserStoreForApplication() => throw new NotSupportedException();
             public void OpenUriAction(Uri uri) => throw new NotSupportedException();
             public void StartTimer(TimeSpan interval, Func<bool> callback) => throw new NotSupportedException();
@@ -48,11 +51,7 @@ namespace Xamarin.Forms.Platform.Android
     {
         protected void LoadApplication(Application application)
         {
-            application.PropertyChanged += (sender, e) =>
-            {
-                if (e.PropertyName == nameof(Application.MainPage))
-                    application.MainPage.IsPlatformEnabled = true;
-            };
+            application.PropertyChanged += (sender, e) => application.MainPage.IsPlatformEnabled = true;
             application.MainPage.IsPlatformEnabled = true;
         }
     }

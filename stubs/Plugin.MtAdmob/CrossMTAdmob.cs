@@ -10,15 +10,9 @@ namespace MarcTron.Plugin
 
         string interstitial;
 
-        public void LoadInterstitial(string adUnitId)
-        {
-            interstitial = adUnitId;
-        }
+        public void LoadInterstitial(string adUnitId) => interstitial = adUnitId;
 
-        public void ShowInterstitial()
-        {
-            Console.WriteLine("Interstitial ad: " + interstitial);
-        }
+        public void ShowInterstitial() => Console.WriteLine("Interstitial ad: " + interstitial);
     }
 }
 

@@ -132,7 +132,7 @@ namespace CamisaArgentina
                 {
                     var result_print = await imageService.CaptureScreenshotAsync();
                     // The name carries only the UTC date, so saves on the same day reuse it.
-                    await imageService.SaveImageToGallery(result_print, @"albiceleste_wpp"+ DateTime.UtcNow.Date.ToString()+".jpg");
+                    await imageService.SaveImageToGallery(result_print, @"albiceleste_wpp"+ DateTime.UtcNow.Date.ToString("yyyy-MM-dd")+".jpg");
                 }
                 
                 else
