@@ -62,6 +62,18 @@ public class AppTests
     }
 
     [Fact]
+    public void SharesTheSavedShirt()
+    {
+        SaveShirt();
+        Tap("Btn_Share");
+        Assert.Empty(Directory.GetFiles(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData)));
+        Assert.Equal(new[] { "Playera Albiceleste" }, alerts);
+        Assert.Equal("MESSI", View<Label>("Label_name").Text);
+        Assert.True(View<Button>("Btn_Save").IsVisible && View<Button>("Btn_Voltar").IsVisible);
+        Assert.False(View<Button>("Btn_Share").IsVisible);
+    }
+
+    [Fact]
     public void RefusedPermissionLeavesTheShirtEditable()
     {
         Environment.SetEnvironmentVariable("STORAGE_PERMISSION", "denied");

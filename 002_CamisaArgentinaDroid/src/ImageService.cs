@@ -34,7 +34,7 @@ namespace CamisaArgentina.Droid
 
         public Task ShareImage(string filePath, string mimeType)
         {
-            throw new System.NotImplementedException();
+            return Share.RequestAsync(new ShareFileRequest { File = new ShareFile(filePath, mimeType) });
         }
     }
 }

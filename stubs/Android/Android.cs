@@ -19,6 +19,7 @@ namespace Android.App
 
         public void PerformCreate(Bundle savedInstanceState)
         {
+            GetFolderPath(SpecialFolder.LocalApplicationData, SpecialFolderOption.Create);
             OnCreate(savedInstanceState);
         }
     }

@@ -34,6 +34,23 @@ namespace Xamarin.Essentials
 
     public enum ScreenshotFormat { Jpeg }
 
+    public static class Share
+    {
+        public static Task RequestAsync(ShareFileRequest request)
+        {
+            var file = request.File;
+            Console.WriteLine($"Share: {file.FullPath} ({file.ContentType}, {new FileInfo(file.FullPath).Length} bytes)");
+            return Task.CompletedTask;
+        }
+    }
+
+    public class ShareFileRequest
+    {
+        public ShareFile File { get; set; }
+    }
+
+    public record ShareFile(string FullPath, string ContentType);
+
     public static class Screenshot
     {
         public static Task<ScreenshotResult> CaptureAsync() => Task.FromResult(new ScreenshotResult());
