@@ -29,6 +29,7 @@ public class AppTests
     [Fact]
     public void PicksEachShirtAndGoesBack()
     {
+        Assert.IsType<MainPage>(Page);
         Tap("Btn_Titular");
         Assert.Equal("arg", ((FileImageSource)Assert.IsType<Playera>(Page).BackgroundImageSource).File);
         Assert.Equal(Color.FromHex("#2d2e33"), View<Label>("Label_name").TextColor);

@@ -1,4 +1,4 @@
-// Stand-in for the device side of Xamarin.Essentials on Android: it takes the place of the portable assembly.
+// Stand-in for the device side of Xamarin.Essentials on Android, in place of the portable assembly.
 using System;
 using System.IO;
 using System.Threading.Tasks;
