@@ -137,7 +137,7 @@ namespace CamisaArgentina
                 
                 else
                 {
-                    var ss = await CrossScreenshot.Current.CaptureAndSaveAsync();
+                    await CrossScreenshot.Current.CaptureAndSaveAsync();
                 }
                 await imageService.AtualizaGaleria();
                 // Share is offered only after a successful save. Save itself stays hidden.
